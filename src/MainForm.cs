@@ -879,7 +879,7 @@ namespace ChoiwaruPlayer
                     MsgData md = (MsgData)pmsgs.ElementAt(i);
 
                     sw.WriteLine(@"	<msg" +
-                        @" cnts=""" + md.msg + @"""" +
+                        @" cnts=""" + System.Security.SecurityElement.Escape(md.msg) + @"""" +
                         @" start=""" + md.startTime + @"""" +
                         @" stay=""" + md.stayTime + @"""" +
                         @" style=""" + md.style + @"""" +
