@@ -174,20 +174,14 @@ namespace ChoiwaruPlayer.Tests
                 {
                     p.Click("btPlay");
                     Player.Pump(0.6);
-                    TextBox text = p.Get<TextBox>("textMsg");
-                    text.Text = "hello";
                     p.Get<RadioButton>("radioML").Checked = true;
                     p.Get<RadioButton>("rdCoBlue").Checked = true;
                     p.Get<RadioButton>("rdSizeL").Checked = true;
                     p.Get<NumericUpDown>("numLife").Value = 3;
                     p.Get<RadioButton>("rdVposManual").Checked = true;
                     p.Overlay.vScrollPos.Value = 123;
-                    p.Click("btMsgSend");
-                    Assert.Equal("", text.Text);
-
-                    ListBox list = p.Get<ListBox>("listBoxMsg");
-                    Assert.True(Player.WaitFor(() => list.Items.Count == 1, 1.5));
-                    MsgData md = (MsgData)list.Items[0];
+                    MsgData md = p.Post("hello");
+                    Assert.Equal("", p.Get<TextBox>("textMsg").Text);
                     Assert.Equal(("hello", 1, 1, 4, 2, 3.0, 123f), (md.msg, md.track, md.style, md.color, md.fsize, md.stayTime, md.sty));
                     Assert.InRange(md.startTime, 0.5, 1.2);
                 }
@@ -203,12 +197,8 @@ namespace ChoiwaruPlayer.Tests
                 {
                     p.Click("btPlay");
                     Player.Pump(0.2);
-                    p.Get<TextBox>("textMsg").Text = "hide me";
-                    p.Click("btMsgSend");
-                    ListBox list = p.Get<ListBox>("listBoxMsg");
-                    Assert.True(Player.WaitFor(() => list.Items.Count == 1, 1.5));
-                    list.SelectedIndex = 0;
-                    MsgData md = (MsgData)list.SelectedItem;
+                    MsgData md = p.Post("hide me");
+                    p.Get<ListBox>("listBoxMsg").SelectedItem = md;
                     p.Click("btHide");
                     Assert.False(md.visible);
                     p.Click("btHide");
@@ -227,8 +217,7 @@ namespace ChoiwaruPlayer.Tests
                 {
                     p.Click("btPlay");
                     Player.Pump(0.3);
-                    p.Get<TextBox>("textMsg").Text = "Tom & \"Jerry\" <3";
-                    p.Click("btMsgSend");
+                    p.Post("Tom & \"Jerry\" <3");
                     Assert.True(p.Form.saveDataToLocal(first));
                 }
                 using (Player p = new Player(Cd))

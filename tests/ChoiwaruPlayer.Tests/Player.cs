@@ -116,6 +116,16 @@ namespace ChoiwaruPlayer.Tests
             return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
         }
 
+        /// <summary>再生中に書込みし、コメント一覧に出たそのコメントを返す</summary>
+        public MsgData Post(string text)
+        {
+            Get<TextBox>("textMsg").Text = text;
+            Click("btMsgSend");
+            ListBox list = Get<ListBox>("listBoxMsg");
+            Assert.True(WaitFor(() => list.Items.Count > 0, 1.5));
+            return (MsgData)list.Items[list.Items.Count - 1];
+        }
+
         public static void Pump(double seconds)
         {
             WaitFor(() => false, seconds);

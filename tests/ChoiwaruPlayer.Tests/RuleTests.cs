@@ -1,4 +1,5 @@
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -103,6 +104,20 @@ namespace ChoiwaruPlayer.Tests
                     Assert.Equal("DVD", p.Get<TextBox>("textSongCount").Text);
                     Assert.Contains("情報が獲得できないため登録できないDVDです", p.Said);
                     Assert.DoesNotContain("サーバがダウンしています", p.Said);
+                }
+            });
+        }
+
+        [Fact]
+        public void Shared_mode_without_a_server_says_it_is_down()
+        {
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + CommentServer.FreePort());
+            Player.Run(() =>
+            {
+                using (Player p = new Player(JobTests.Cd, isLocal: 0))
+                {
+                    Assert.Equal("3", p.Get<TextBox>("textSongCount").Text);
+                    Assert.Contains("サーバがダウンしています", p.Said);
                 }
             });
         }
