@@ -109,8 +109,8 @@ namespace WMPLib
         internal void load(WMPPlaylist list)
         {
             playlist = list;
-            moveTo(0);
-            clock.Reset();
+            index = 0;
+            stop();
         }
 
         internal WMPMedia currentItem
