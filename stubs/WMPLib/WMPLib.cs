@@ -127,8 +127,13 @@ namespace WMPLib
             get
             {
                 update();
-                return offset + clock.Elapsed.TotalSeconds;
+                return played;
             }
+        }
+
+        private double played
+        {
+            get { return offset + clock.Elapsed.TotalSeconds; }
         }
 
         public string currentPositionString
@@ -189,9 +194,9 @@ namespace WMPLib
         private void update()
         {
             while (clock.IsRunning && playlist[index].duration > 0 &&
-                offset + clock.Elapsed.TotalSeconds >= playlist[index].duration)
+                played >= playlist[index].duration)
             {
-                double over = offset + clock.Elapsed.TotalSeconds - playlist[index].duration;
+                double over = played - playlist[index].duration;
                 if (index + 1 >= playlist.count)
                 {
                     stop();
