@@ -369,9 +369,13 @@ namespace ChoiwaruPlayer
 
                     // 文字列とフォント、ブラシ、座標を指定して描画
                     g.DrawString(md.msg, drawFont, br, md.stx, md.sty);
+                    drawFont.Dispose();
                 }
 
             } // ここまで 選択したコメントの書き出し
+
+            // 描画オブジェクトの解放
+            g.Dispose();
 
         }
 
@@ -645,7 +649,7 @@ namespace ChoiwaruPlayer
             contentsTitle = this.choiwaruWMP.currentPlaylist.name;
 
             // アルバム情報なしは取得不能を意味
-            if (contentsTitle.IndexOf("アルバム情報なし") > 0)
+            if (contentsTitle.IndexOf("アルバム情報なし") >= 0)
             {
                 contentsTitle = "";
             }
@@ -709,7 +713,7 @@ namespace ChoiwaruPlayer
             // URL
             String url = this.writeurl +
                 @"?key=" + key +
-                @"&del=" + this.textDPass.Text +
+                @"&del=" + System.Web.HttpUtility.UrlEncode(this.textDPass.Text) +
                 @"&ctr=" + getCurrentTrack() + @"&start=" + md.startTime +
                 @"&stay=" + md.stayTime + @"&style=" + md.style + "&color=" + md.color +
                 @"&fsize=" + md.fsize +
@@ -717,14 +721,23 @@ namespace ChoiwaruPlayer
                 @"&msg=" + System.Web.HttpUtility.UrlEncode(md.msg);
 
 
-            // HTTP 要求オブジェクト
-            WebRequest req = System.Net.WebRequest.Create(url);
+            try
+            {
+                // HTTP 要求オブジェクト
+                WebRequest req = System.Net.WebRequest.Create(url);
 
-            // 送信
-            WebResponse res = req.GetResponse();
+                // 送信
+                WebResponse res = req.GetResponse();
 
-            // 送信が終わるまで、すぐに終了しちゃだめ
-            res.Close();
+                // 送信が終わるまで、すぐに終了しちゃだめ
+                res.Close();
+            }
+            catch (WebException)
+            {
+                // 通信失敗時
+                MessageBox.Show("サーバがダウンしています");
+                return false;
+            }
             return true;
         }
 
@@ -825,19 +838,28 @@ namespace ChoiwaruPlayer
             // URL
             String url = this.delurl +
                 @"?key=" + key +
-                @"&del=" + this.textDPass.Text +
+                @"&del=" + System.Web.HttpUtility.UrlEncode(this.textDPass.Text) +
                 @"&ctr=" + mag.track + @"&start=" + mag.startTime;
 
 
 
-            // HTTP 要求オブジェクト
-            WebRequest req = System.Net.WebRequest.Create(url);
+            try
+            {
+                // HTTP 要求オブジェクト
+                WebRequest req = System.Net.WebRequest.Create(url);
 
-            // 送信
-            WebResponse res = req.GetResponse();
+                // 送信
+                WebResponse res = req.GetResponse();
 
-            // 送信が終わるまで、で終了しちゃだめ
-            res.Close();
+                // 送信が終わるまで、で終了しちゃだめ
+                res.Close();
+            }
+            catch (WebException)
+            {
+                // 通信失敗時は消さない
+                MessageBox.Show("サーバがダウンしています");
+                return;
+            }
 
             // 画面から消去
             listBoxMsg.Items.Remove(mag);
@@ -1008,7 +1030,7 @@ namespace ChoiwaruPlayer
 
                 if (null != textForm)
                 {
-                    textForm.isCheckMove = true;
+                    textForm.isCheckMove = checkBoxMove.Checked;
                     RegistryKey rkndmp = Registry.CurrentUser.CreateSubKey(@"Software\elrolin_soft");
                     rkndmp.SetValue("isLocal", 0, RegistryValueKind.DWord);
                     rkndmp.Close();
@@ -1034,7 +1056,7 @@ namespace ChoiwaruPlayer
 
                 if (null != textForm)
                 {
-                    textForm.isCheckMove = true;
+                    textForm.isCheckMove = checkBoxMove.Checked;
                     RegistryKey rkndmp = Registry.CurrentUser.CreateSubKey(@"Software\elrolin_soft");
                     rkndmp.SetValue("isLocal", 1, RegistryValueKind.DWord);
                     rkndmp.Close();

@@ -48,6 +48,7 @@ namespace ChoiwaruPlayer {
             System.Drawing.SizeF s = g.MeasureString(msg, f);
             var strWidth = s.Width;
 
+            f.Dispose();
             g.Dispose();
             bmp.Dispose();
 

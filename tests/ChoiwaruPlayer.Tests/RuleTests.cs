@@ -118,6 +118,16 @@ namespace ChoiwaruPlayer.Tests
                 {
                     Assert.Equal("3", p.Get<TextBox>("textSongCount").Text);
                     Assert.Contains("サーバがダウンしています", p.Said);
+
+                    // 書込みと削除も落ちずに知らせる
+                    p.Click("btPlay");
+                    Player.Pump(0.2);
+                    p.Said.Clear();
+                    p.Get<ListBox>("listBoxMsg").SelectedItem = p.Post("not sent");
+                    Assert.True(Player.WaitFor(() => p.Said.Count == 1, 1));
+                    p.Click("btDel");
+                    Assert.True(Player.WaitFor(() => p.Said.Count == 2, 1));
+                    Assert.Equal(new[] { "サーバがダウンしています", "サーバがダウンしています" }, p.Said);
                 }
             });
         }
