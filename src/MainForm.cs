@@ -949,7 +949,7 @@ namespace ChoiwaruPlayer
         /// </summary>
         /// <param name="filename">読み込み先</param>
         /// <returns>読み込み成功:true 読み込み失敗:false</returns>
-        private bool loadDataFromLoacal(string filename)
+        private bool loadDataFromLocal(string filename)
         {
             try
             {
@@ -1074,7 +1074,7 @@ namespace ChoiwaruPlayer
         {
             if (DialogResult.OK == openFileDlg.ShowDialog())
             {
-                if (loadDataFromLoacal(openFileDlg.FileName))
+                if (loadDataFromLocal(openFileDlg.FileName))
                 {
                     MessageBox.Show("読み込み完了");
                 }

@@ -119,7 +119,7 @@ namespace ChoiwaruPlayer.Tests
             {
                 using (Player p = new Player(Cd))
                 {
-                    Assert.True((bool)p.Call("loadDataFromLoacal", nmp));
+                    Assert.True((bool)p.Call("loadDataFromLocal", nmp));
                     // 字幕画面を本体と重ならない所へ置き、描かれた文字を画面から読む
                     p.Form.Left = 760;
                     p.Overlay.Location = new Point(0, 0);
@@ -222,7 +222,7 @@ namespace ChoiwaruPlayer.Tests
                 }
                 using (Player p = new Player(Cd))
                 {
-                    Assert.True((bool)p.Call("loadDataFromLoacal", first));
+                    Assert.True((bool)p.Call("loadDataFromLocal", first));
                     Assert.True(p.Form.saveDataToLocal(again));
                     Assert.Empty(p.Said);
                 }

@@ -87,7 +87,7 @@ namespace ChoiwaruPlayer.Tests
             {
                 using (Player p = new Player(JobTests.Cd))
                 {
-                    Assert.False((bool)p.Call("loadDataFromLoacal", file));
+                    Assert.False((bool)p.Call("loadDataFromLocal", file));
                     Assert.True(Player.WaitFor(() => p.Said.Count > 0, 1));
                     Assert.Equal("読み込めません", p.Said[0]);
                 }
