@@ -601,7 +601,7 @@ namespace ChoiwaruPlayer
                 for (int i = 0; i < last; i++)
                 {
                     XmlNode item = msgls.Item(i);
-                    string title = item.Attributes.GetNamedItem("cnts").Value;
+                    string msg = item.Attributes.GetNamedItem("cnts").Value;
                     int ctr = int.Parse(item.Attributes.GetNamedItem("track").Value);
                     double start = double.Parse(item.Attributes.GetNamedItem("start").Value);
                     double stay = double.Parse(item.Attributes.GetNamedItem("stay").Value);
@@ -611,7 +611,7 @@ namespace ChoiwaruPlayer
                     int ypos = int.Parse(item.Attributes.GetNamedItem("ypos").Value);
 
                     // コメントリストに追加
-                    pmsgs.Add(new MsgData(title, ctr, start, style, color, fsize, stay, ypos));
+                    pmsgs.Add(new MsgData(msg, ctr, start, style, color, fsize, stay, ypos));
                 }
 
                 // 出力ストリームを閉じる
@@ -811,14 +811,14 @@ namespace ChoiwaruPlayer
         /// <param name="e"></param>
         private void btHide_Click(object sender, EventArgs e)
         {
-            MsgData mag = (MsgData)listBoxMsg.SelectedItem;
+            MsgData md = (MsgData)listBoxMsg.SelectedItem;
 
-            if (mag == null)
+            if (md == null)
             {
                 return;
             }
 
-            mag.swVisible();
+            md.swVisible();
         }
 
         /// <summary>
@@ -828,9 +828,9 @@ namespace ChoiwaruPlayer
         /// <param name="e"></param>
         private void btDel_Click(object sender, EventArgs e)
         {
-            MsgData mag = (MsgData)listBoxMsg.SelectedItem;
+            MsgData md = (MsgData)listBoxMsg.SelectedItem;
 
-            if (mag == null)
+            if (md == null)
             {
                 return;
             }
@@ -839,7 +839,7 @@ namespace ChoiwaruPlayer
             String url = this.delurl +
                 @"?key=" + key +
                 @"&del=" + System.Web.HttpUtility.UrlEncode(this.textDPass.Text) +
-                @"&ctr=" + mag.track + @"&start=" + mag.startTime;
+                @"&ctr=" + md.track + @"&start=" + md.startTime;
 
 
 
@@ -862,13 +862,13 @@ namespace ChoiwaruPlayer
             }
 
             // 画面から消去
-            listBoxMsg.Items.Remove(mag);
+            listBoxMsg.Items.Remove(md);
 
             // ファイルのひな形から消去
-            pmsgs.Remove(mag);
+            pmsgs.Remove(md);
 
             // 再生中リストから消去
-            amsgs.Remove(mag);
+            amsgs.Remove(md);
         }
 
         /// <summary>
@@ -968,7 +968,7 @@ namespace ChoiwaruPlayer
                 for (int i = 0; i < last; i++)
                 {
                     XmlNode item = msgls.Item(i);
-                    string title = item.Attributes.GetNamedItem("cnts").Value;
+                    string msg = item.Attributes.GetNamedItem("cnts").Value;
                     int ctr = int.Parse(item.Attributes.GetNamedItem("track").Value);
                     double start = double.Parse(item.Attributes.GetNamedItem("start").Value);
                     double stay = double.Parse(item.Attributes.GetNamedItem("stay").Value);
@@ -978,7 +978,7 @@ namespace ChoiwaruPlayer
                     int ypos = int.Parse(item.Attributes.GetNamedItem("ypos").Value);
 
                     // コメントリストに追加
-                    pmsgs.Add(new MsgData(title, ctr, start, style, color, fsize, stay, ypos));
+                    pmsgs.Add(new MsgData(msg, ctr, start, style, color, fsize, stay, ypos));
                 }
 
                 return true;
