@@ -278,7 +278,7 @@ namespace ChoiwaruPlayer
             // コメントの再生条件が合った場合現在のトラックの選択
             for (int i = 0; i < pmsgs.Count; i++)
             {
-                MsgData md = (MsgData)pmsgs.ElementAt(i);
+                MsgData md = pmsgs.ElementAt(i);
                 // 再生条件
                 // 開始時間がトラック再生時間に収まっている
                 // 同じトラック
@@ -311,7 +311,7 @@ namespace ChoiwaruPlayer
             for (int i = 0; i < amsgs.Count; i++)
             {
                 int fsize = 20;
-                MsgData md = (MsgData)amsgs.ElementAt(i);
+                MsgData md = amsgs.ElementAt(i);
 
                 // 書き込む
                 if (!md.nextPos())
@@ -365,7 +365,7 @@ namespace ChoiwaruPlayer
 
 
                     // フォント
-                    Font drawFont = new Font("MS UI Gothic", (float)fsize);
+                    Font drawFont = new Font("MS UI Gothic", fsize);
 
                     // 文字列とフォント、ブラシ、座標を指定して描画
                     g.DrawString(md.msg, drawFont, br, md.stx, md.sty);
@@ -621,7 +621,7 @@ namespace ChoiwaruPlayer
                 // 通信成功時
                 return true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // 通信失敗時
                 MessageBox.Show("サーバがダウンしています");
@@ -898,7 +898,7 @@ namespace ChoiwaruPlayer
                 // 書き込み
                 for (int i = 0; i < last; i++)
                 {
-                    MsgData md = (MsgData)pmsgs.ElementAt(i);
+                    MsgData md = pmsgs.ElementAt(i);
 
                     sw.WriteLine(@"	<msg" +
                         @" cnts=""" + System.Security.SecurityElement.Escape(md.msg) + @"""" +
@@ -915,7 +915,7 @@ namespace ChoiwaruPlayer
                 sw.WriteLine(@"</cddvdmsg>");
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("書き込めません");
                 ret = false;
@@ -929,7 +929,7 @@ namespace ChoiwaruPlayer
                     {
                         sw.Close();
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
                     }
                 }
@@ -983,7 +983,7 @@ namespace ChoiwaruPlayer
 
                 return true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("読み込めません");
                 return false;
